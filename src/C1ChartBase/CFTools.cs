@@ -34,20 +34,16 @@ namespace C1.Win.C1ChartBase {
 		public static object ConvertFromInvariantString(Type tp, string s) {
 			try {
 				if(tp.Equals(typeof(int))) {
-					int val = int.Parse(s) ;
-					return val ;
+					return int.Parse(s) ;
 				}
 				if(tp.Equals(typeof(double))) {
-					double val = double.Parse(s, CultureInfo.InvariantCulture) ;
-					return val ;
+					return double.Parse(s, CultureInfo.InvariantCulture) ;
 				}
 				if(tp.Equals(typeof(bool))) {
-					bool val = bool.Parse(s) ;
-					return val ;
+					return bool.Parse(s) ;
 				}
 				if(tp.Equals(typeof(float))) {
-					float val = float.Parse(s, CultureInfo.InvariantCulture) ;
-					return val ;
+					return float.Parse(s, CultureInfo.InvariantCulture) ;
 				}
 				if(tp.Equals(typeof(string)))
 					return s ;
@@ -119,9 +115,7 @@ namespace C1.Win.C1ChartBase {
 						style |= FontStyle.Underline ;
 				}
 			}
-			Font f = new Font(name, size, style) ;
-
-			return f ;
+			return new Font(name, size, style) ;
 		}
 
 		private static string ConvertFont(Font f) {
@@ -182,8 +176,7 @@ namespace C1.Win.C1ChartBase {
 				else
 					return clr.ToArgb().ToString() ;
 			} else if(obj is Font) {
-				Font f = (Font)obj ;
-				return ConvertFont(f) ;
+				return ConvertFont((Font)obj) ;
 			} else if(obj is Point) {
 				Point p = (Point)obj ;
 				return string.Format("{0},{1}", p.X, p.Y) ;
