@@ -102,7 +102,7 @@ namespace C1.Win.C1ChartBase {
 			string[] comps = s.Split(',') ;
 			string name = comps[0] ;
 			float size = float.Parse(comps[1], CultureInfo.InvariantCulture) ;
-			FontStyle style = 0 ;
+			FontStyle style = FontStyle.Regular ;
 			if(comps.Length > 2) {
 				for(int i = 2 ; i < comps.Length ; i++) {
 					if(comps[i].IndexOf("Bold") != -1)
